@@ -1,0 +1,17 @@
+using System.CodeDom.Compiler;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace DalvoTo.App.Controls.Effects
+{
+    /// <summary>
+    /// Path links this page to its XAML, whose name lacks "Effect"; update on moves.
+    /// </summary>
+    [XamlFilePath("Effects\\SafeAreaPaddingTop.xaml")]
+    public class SafeAreaPaddingEffectTop : ContentPage
+    {
+        public SafeAreaPaddingEffectTop()
+        {
+        }
+    }
+}
