@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using DalvoTo.App.Controls.Panels.Carousel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

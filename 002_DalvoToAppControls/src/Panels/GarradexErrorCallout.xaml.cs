@@ -17,8 +17,8 @@ namespace DalvoTo.App.Controls.Panels
         /// Both properties default to null, and the XAML binds them one way into the inner panel,
         /// so setting them here updates the displayed heading and content.
         /// </summary>
-        public static readonly global::Xamarin.Forms.BindableProperty PanelContentProperty = global::Xamarin.Forms.BindableProperty.Create("PanelContent", typeof(global::Xamarin.Forms.View), typeof(global::DalvoTo.App.Controls.Panels.GarradexWarningCallout), default(global::Xamarin.Forms.View), global::Xamarin.Forms.BindingMode.OneWay);
-        public static readonly global::Xamarin.Forms.BindableProperty LabelTextProperty = global::Xamarin.Forms.BindableProperty.Create("LabelText", typeof(string), typeof(global::DalvoTo.App.Controls.Panels.GarradexWarningCallout), default(string), global::Xamarin.Forms.BindingMode.OneWay);
+        public static readonly global::Xamarin.Forms.BindableProperty PanelContentProperty = global::Xamarin.Forms.BindableProperty.Create("PanelContent", typeof(global::Xamarin.Forms.View), typeof(global::DalvoTo.App.Controls.Panels.GarradexErrorCallout), default(global::Xamarin.Forms.View), global::Xamarin.Forms.BindingMode.OneWay);
+        public static readonly global::Xamarin.Forms.BindableProperty LabelTextProperty = global::Xamarin.Forms.BindableProperty.Create("LabelText", typeof(string), typeof(global::DalvoTo.App.Controls.Panels.GarradexErrorCallout), default(string), global::Xamarin.Forms.BindingMode.OneWay);
         
         public string LabelText
         {
