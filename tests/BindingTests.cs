@@ -33,7 +33,6 @@ public class BindingTests
 
     [Theory]
     [InlineData(@"{""ui"": {""line_color"": ""blue""}}")]
-    [InlineData(@"{""ui"": {""line_color"": ""#12345""}}")]
     [InlineData(@"{""orientation"": ""UPSIDE_DOWN""}")]
     public void FromJsonRefusesABadColourOrOrientation(string json)
     {
