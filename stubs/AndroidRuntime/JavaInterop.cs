@@ -25,7 +25,10 @@ namespace Java.Interop
         public JniInstanceFields InstanceFields { get; }
         public JniStaticFields StaticFields { get; }
 
-        Type JavaClass => Jvm.FindClass (JniPeerType.Name);
+        /// <summary>
+        /// The Java class, found once by its JNI name and held by JniPeerType's reference.
+        /// </summary>
+        internal Type JavaClass => (Type) Jvm.Deref (JniPeerType.PeerReference.Handle);
 
         public sealed unsafe class JniInstanceMethods
         {

@@ -53,7 +53,7 @@ namespace Stubs
         /// </summary>
         internal static object Allocate (JniPeerMembers members, Type declaringType)
         {
-            var value = (java.lang.Object) RuntimeHelpers.GetUninitializedObject (FindClass (members.JniPeerType.Name));
+            var value = (java.lang.Object) RuntimeHelpers.GetUninitializedObject (members.JavaClass);
             if (declaringType != members.ManagedPeerType)
                 value.natives = nativesByManagedType.GetOrAdd (declaringType, RegisterNatives);
             return value;
