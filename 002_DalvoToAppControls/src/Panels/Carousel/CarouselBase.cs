@@ -9,7 +9,7 @@ namespace DalvoTo.App.Controls.Panels.Carousel
         private readonly int _mediumLandscapeTopMargin = 35;
         private readonly int _smallPortraitTopMargin = 30;
         private readonly int _smallLandscapeTopMargin = 25;
-        private readonly int _mediumLPortraitBottomMargin = 20;
+        private readonly int _mediumPortraitBottomMargin = 20;
         private readonly int _mediumLandscapeBottomMargin = 10;
         private readonly int _smallLandscapeBottomMargin = 10;
         
@@ -32,7 +32,7 @@ namespace DalvoTo.App.Controls.Panels.Carousel
                 return isPortrait
                     ? ResponsiveStates.IsSmallScreen()
                         ? new Thickness(0d, _smallPortraitTopMargin, 0d, 0d)
-                        : new Thickness(0d, _mediumPortraitTopMargin, 0d, _mediumLPortraitBottomMargin)
+                        : new Thickness(0d, _mediumPortraitTopMargin, 0d, _mediumPortraitBottomMargin)
                     : ResponsiveStates.IsSmallScreen()
                         ? new Thickness(0d, _smallLandscapeTopMargin, 0d, _smallLandscapeBottomMargin)
                         : new Thickness(0d, _mediumLandscapeTopMargin, 0d, _mediumLandscapeBottomMargin);
