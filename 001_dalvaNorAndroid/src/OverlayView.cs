@@ -164,28 +164,28 @@ namespace dalvaNor.Android
 			return cb_onLayout_ZIIII;
 		}
 
-		static void n_OnLayout_ZIIII (IntPtr jnienv, IntPtr native__this, bool p0, int p1, int p2, int p3, int p4)
+		static void n_OnLayout_ZIIII (IntPtr jnienv, IntPtr native__this, bool changed, int l, int t, int r, int b)
 		{
 			// DoNotTransfer is used because the reference belongs to the Java caller and must not
 			// be freed here. The lookup returns the managed peer, so the call below runs a C#
 			// override if one exists.
 			global::dalvaNor.Android.OverlayView __this = global::Java.Lang.Object.GetObject<global::dalvaNor.Android.OverlayView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.OnLayout (p0, p1, p2, p3, p4);
+			__this.OnLayout (changed, l, t, r, b);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dalvanor.sdk.ui.views']/class[@name='OverlayView']/method[@name='onLayout' and count(parameter)=5 and parameter[1][@type='boolean'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='int']]"
 		[Register ("onLayout", "(ZIIII)V", "GetOnLayout_ZIIIIHandler")]
-		protected override unsafe void OnLayout (bool p0, int p1, int p2, int p3, int p4)
+		protected override unsafe void OnLayout (bool changed, int l, int t, int r, int b)
 		{
 			// Arguments follow Android's onLayout: the changed flag, then left, top, right and
 			// bottom relative to the parent.
 			const string __id = "onLayout.(ZIIII)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [5];
-			__args [0] = new JniArgumentValue (p0);
-			__args [1] = new JniArgumentValue (p1);
-			__args [2] = new JniArgumentValue (p2);
-			__args [3] = new JniArgumentValue (p3);
-			__args [4] = new JniArgumentValue (p4);
+			__args [0] = new JniArgumentValue (changed);
+			__args [1] = new JniArgumentValue (l);
+			__args [2] = new JniArgumentValue (t);
+			__args [3] = new JniArgumentValue (r);
+			__args [4] = new JniArgumentValue (b);
 			// When this is a managed subclass the call is made non-virtually. An override that
 			// calls base therefore reaches the Java implementation instead of looping back into
 			// itself.
