@@ -79,8 +79,8 @@ namespace dalvaNor.Android
                 JniArgumentValue* __args = stackalloc JniArgumentValue [2];
                 // A null argument is sent as Java null. How fromJson treats a missing context or
                 // JSON object is decided on the Java side.
-                __args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((Java.Lang.Object)context).Handle);
-                __args [1] = new JniArgumentValue (json == null ? IntPtr.Zero : ((Java.Lang.Object)json).Handle);
+                __args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
+                __args [1] = new JniArgumentValue (json == null ? IntPtr.Zero : json.Handle);
                 // The key is the Java method name followed by its JNI signature. A mismatch with
                 // the Java class fails only at run time.
                 var __rm = _members.StaticMethods.InvokeObjectMethod ("fromJson.(Landroid/content/Context;Lorg/json/JSONObject;)Lcom/dalvanor/sdk/DalvaNor$Options;", __args);

@@ -57,10 +57,10 @@ namespace dalvaNor.Android
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null context is sent as Java null. The Java constructor decides what that
 				// means.
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				// Passing the runtime type lets a managed subclass instantiate its own Java class,
 				// so Java-side calls reach its overrides.
-				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				// The Java constructor runs after the handle is set, so callbacks during
 				// construction find this peer.
@@ -81,9 +81,9 @@ namespace dalvaNor.Android
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((Java.Lang.Object) context).Handle);
-				__args [1] = new JniArgumentValue ((object) attrs == null ? IntPtr.Zero : ((Java.Lang.Object) attrs).Handle);
-				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", ((object) this).GetType (), __args);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
+				__args [1] = new JniArgumentValue (attrs == null ? IntPtr.Zero : ((Java.Lang.Object) attrs).Handle);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", this, __args);
 			} finally {
@@ -101,12 +101,12 @@ namespace dalvaNor.Android
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((Java.Lang.Object) context).Handle);
-				__args [1] = new JniArgumentValue ((object) attrs == null ? IntPtr.Zero : ((Java.Lang.Object) attrs).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
+				__args [1] = new JniArgumentValue (attrs == null ? IntPtr.Zero : ((Java.Lang.Object) attrs).Handle);
 				// As in Android's View constructors, 0 for defStyleAttr or defStyleRes means no
 				// default style is looked up.
 				__args [2] = new JniArgumentValue (defStyleAttr);
-				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;I)V", ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;I)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;I)V", this, __args);
 			} finally {
@@ -125,11 +125,11 @@ namespace dalvaNor.Android
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((Java.Lang.Object) context).Handle);
-				__args [1] = new JniArgumentValue ((object) attrs == null ? IntPtr.Zero : ((Java.Lang.Object) attrs).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
+				__args [1] = new JniArgumentValue (attrs == null ? IntPtr.Zero : ((Java.Lang.Object) attrs).Handle);
 				__args [2] = new JniArgumentValue (defStyleAttr);
 				__args [3] = new JniArgumentValue (defStyleRes);
-				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;II)V", ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;II)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Landroid/util/AttributeSet;II)V", this, __args);
 			} finally {
