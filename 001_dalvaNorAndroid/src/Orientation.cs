@@ -139,13 +139,10 @@ namespace dalvaNor.Android
         public static unsafe global::dalvaNor.Android.Orientation[] Values ()
         {
             const string __id = "values.()[Lcom/dalvanor/sdk/cameray/Orientation;";
-            try {
-                var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
-                // Copies the Java array into a new managed array, so changing the result does not
-                // affect later calls.
-                return (global::dalvaNor.Android.Orientation[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (global::dalvaNor.Android.Orientation));
-            } finally {
-            }
+            var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
+            // Copies the Java array into a new managed array, so changing the result does not
+            // affect later calls.
+            return (global::dalvaNor.Android.Orientation[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (global::dalvaNor.Android.Orientation));
         }
 
     }
